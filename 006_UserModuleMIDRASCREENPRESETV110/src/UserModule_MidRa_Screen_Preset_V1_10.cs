@@ -223,7 +223,7 @@ namespace UserModule_MIDRA_SCREEN_PRESET_V1_10
                     // it, and the loading output is high for any non-zero value.
                     TRASH  .UpdateValue ( Functions.Remove ( "CTsto" , STRING_TO_PARSE , 1 )  ) ; 
                     __context__.SourceCodeLine = 163;
-                    SCREEN_PRESET_LOADING_FB.Value = (int) ( Functions.Atoi( STRING_TO_PARSE ) ) ; 
+                    SCREEN_PRESET_LOADING_FB.Value = (ushort) ( Functions.Atoi( STRING_TO_PARSE ) ) ; 
                     } 
                 
                 __context__.SourceCodeLine = 165;
@@ -301,7 +301,7 @@ namespace UserModule_MIDRA_SCREEN_PRESET_V1_10
                 // with the "not initialized" message.
                 MODULE_READY = (ushort) ( 0 ) ; 
                 __context__.SourceCodeLine = 193;
-                REFRESH_IN_PROGRESS_FB.Value = (short) ( 1 ) ; 
+                REFRESH_IN_PROGRESS_FB.Value = (ushort) ( 1 ) ; 
                 __context__.SourceCodeLine = 194;
                 // NUM_SCREEN is zero-based on the wire, and the +1 here is only for display, so
                 // screen 0 shows as "Screen1".
@@ -331,7 +331,7 @@ namespace UserModule_MIDRA_SCREEN_PRESET_V1_10
                 __context__.SourceCodeLine = 205;
                 Functions.Delay (  (int) ( 10 ) ) ; 
                 __context__.SourceCodeLine = 206;
-                REFRESH_IN_PROGRESS_FB.Value = (short) ( 0 ) ; 
+                REFRESH_IN_PROGRESS_FB.Value = (ushort) ( 0 ) ; 
                 __context__.SourceCodeLine = 207;
                 MODULE_READY = (ushort) ( 1 ) ; 
                 
