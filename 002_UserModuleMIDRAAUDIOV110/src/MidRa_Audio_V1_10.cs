@@ -592,8 +592,8 @@ namespace UserModule_MIDRA_AUDIO_V1_10
         }
         
     /// <summary>
-    /// Re-queries mute and level for one input on demand. The array index is shifted down by one
-    /// before it is sent, which differs from the unshifted numbering used by the refresh loop.
+    /// Re-queries mute and level for one input on demand. The array index is sent unshifted, as in
+    /// the refresh loop.
     /// </summary>
     object CHECK_INPUT_INFOS_PB_OnPush_1 ( Object __Info__ )
     
@@ -606,7 +606,7 @@ namespace UserModule_MIDRA_AUDIO_V1_10
             if ( Functions.TestForTrue  ( (Functions.BoolToInt (MODULE_READY == 1))  ) ) 
                 { 
                 __context__.SourceCodeLine = 297;
-                ASKED_INPUT = (ushort) ( (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) - 1) ) ; 
+                ASKED_INPUT = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
                 __context__.SourceCodeLine = 299;
                 // The refresh flag is raised around the queries. The queries are only written out
                 // here, so the flag is already low again by the time the replies are parsed.

@@ -275,10 +275,9 @@ namespace UserModule_MIDRA_GENERAL_V1_10
                                 
                                 __context__.SourceCodeLine = 212;
                                 // If bit 31 of the word is set, the version is reported as "Beta"
-                                // and the bit is cleared before decoding. A word of exactly
-                                // 2147483648 fails the strict test, so it is decoded as a Release
-                                // whose high byte is 128.
-                                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( UPDATER_VER_WORD > 2147483648U ))  ) ) 
+                                // and the bit is cleared before decoding, so 2147483648 is
+                                // "Beta 0.0.0".
+                                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( UPDATER_VER_WORD >= 2147483648U ))  ) ) 
                                     { 
                                     __context__.SourceCodeLine = 214;
                                     UPDATER_VER_WORD = (uint) ( UPDATER_VER_WORD - 2147483648U ) ; 
@@ -760,6 +759,31 @@ namespace UserModule_MIDRA_GENERAL_V1_10
                                                                                                                         DATA2 = (ushort) ( Byte( STRING_TO_PARSE , (int)( 1 ) ) - 48 ) ; 
                                                                                                                         __context__.SourceCodeLine = 370;
                                                                                                                         OUTPUT_HDCP_WARNING_FB[ DATA1 ] .Value = (ushort) ( DATA2 ) ; 
+                                                                                                                        }
+                                                                                                                    else 
+                                                                                                                        {
+                                                                                                                        __context__.SourceCodeLine = 371;
+                                                                                                                        if ( Functions.TestForTrue  ( ( Functions.Find( "DFmmt" , STRING_TO_PARSE , 1 ))  ) ) 
+                                                                                                                            { 
+                                                                                                                            __context__.SourceCodeLine = 371;
+                                                                                                                            TRASH  .UpdateValue ( Functions.Remove( "DFmmt" , STRING_TO_PARSE , 1 )  ) ; 
+                                                                                                                            __context__.SourceCodeLine = 371;
+                                                                                                                            // The matrix mode type is one digit: 0 basic, 1 medium, 2 complex.
+                                                                                                                            DATA1 = (ushort) ( Byte( STRING_TO_PARSE , (int)( 1 ) ) - 48 ) ; 
+                                                                                                                            __context__.SourceCodeLine = 371;
+                                                                                                                            MATRIX_MODE_TYPE_BASIC_FB  .Value = (ushort) ( 0 ) ; 
+                                                                                                                            __context__.SourceCodeLine = 371;
+                                                                                                                            MATRIX_MODE_TYPE_MEDIUM_FB  .Value = (ushort) ( 0 ) ; 
+                                                                                                                            __context__.SourceCodeLine = 371;
+                                                                                                                            MATRIX_MODE_TYPE_COMPLEX_FB  .Value = (ushort) ( 0 ) ; 
+                                                                                                                            __context__.SourceCodeLine = 371;
+                                                                                                                            if ( Functions.TestForTrue  ( (int) ( DATA1 )  ==  0 )  ) 
+                                                                                                                                MATRIX_MODE_TYPE_BASIC_FB  .Value = (ushort) ( 1 ) ; 
+                                                                                                                            else if ( Functions.TestForTrue  ( (int) ( DATA1 )  ==  1 )  ) 
+                                                                                                                                MATRIX_MODE_TYPE_MEDIUM_FB  .Value = (ushort) ( 1 ) ; 
+                                                                                                                            else if ( Functions.TestForTrue  ( (int) ( DATA1 )  ==  2 )  ) 
+                                                                                                                                MATRIX_MODE_TYPE_COMPLEX_FB  .Value = (ushort) ( 1 ) ; 
+                                                                                                                            } 
                                                                                                                         }
                                                                                                                     
                                                                                                                     }

@@ -257,18 +257,19 @@ namespace UserModule_MIDRA_SCREEN_PRESET_V1_10
                     __context__.SourceCodeLine = 178;
                     DATA6 = (ushort) ( Functions.Atoi( STRING_TO_PARSE ) ) ; 
                     __context__.SourceCodeLine = 179;
-                    // The fourth field selects the layer, 0 for main and 1 for preview, matching
-                    // the field the recall handlers send. The second field is the zero-based
-                    // preset, so the +1 restores the 1-based number. For example, fields 0,2,0,1
-                    // set the preview feedback to 3.
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.TestForTrue( Functions.BoolToInt(DATA3 == (ushort)0) ) && Functions.TestForTrue( Functions.BoolToInt(DATA4 == (ushort)0) ) ))  ) ) 
+                    // The third field is the screen, which must be this module's NUM_SCREEN, and the
+                    // fourth selects the layer, 0 for main and 1 for preview, matching the fields the
+                    // recall handlers send. The second field is the zero-based preset, so the +1
+                    // restores the 1-based number. For example, on screen 0, fields 0,2,0,1 set the
+                    // preview feedback to 3.
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.TestForTrue( Functions.BoolToInt(DATA3 == NUM_SCREEN.Value) ) && Functions.TestForTrue( Functions.BoolToInt(DATA4 == (ushort)0) ) ))  ) ) 
                         { 
                         __context__.SourceCodeLine = 180;
                         MAIN_SCREEN_PRESET_FB.Value = (ushort) ( (ushort) ( DATA2) + (ushort) ( (ushort)( (ushort) ( 1) )) ) ; 
                         } 
                     
                     __context__.SourceCodeLine = 181;
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.TestForTrue( Functions.BoolToInt(DATA3 == (ushort)0) ) && Functions.TestForTrue( Functions.BoolToInt(DATA4 == (ushort)1) ) ))  ) ) 
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.TestForTrue( Functions.BoolToInt(DATA3 == NUM_SCREEN.Value) ) && Functions.TestForTrue( Functions.BoolToInt(DATA4 == (ushort)1) ) ))  ) ) 
                         {
                         __context__.SourceCodeLine = 182;
                         PREVIEW_SCREEN_PRESET_FB.Value = (ushort) ( (ushort) ( DATA2) + (ushort) ( (ushort)( (ushort) ( 1) )) ) ; 
