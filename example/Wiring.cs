@@ -143,10 +143,12 @@ public class Wiring
         }
     }
 
-    /// <summary>The value of an output, such as "1" or "Module not initialized".</summary>
+    /// <summary>The value of a signal, such as "1" or "Module not initialized".</summary>
     public string Read(string name) => Signal(name) switch
     {
         ValueOutput value => value.Value.ToString(),
+        DigitalInput digital => digital.Value.ToString(),
+        AnalogInput analog => analog.UshortValue.ToString(),
         StringOutput text => text.Value,
         _ => null,
     };
