@@ -202,17 +202,25 @@ namespace Crestron.Logos.SplusObjects
         }
     }
 
-    public class DigitalInput
+    /// <summary>A digital or analog input: the module reads it, the host sets it.</summary>
+    public abstract class ValueInput
     {
         readonly SplusObject owner;
         readonly int index;
-        ushort value;
+        protected ushort value;
+
+        protected ValueInput(SplusObject owner, int index) { this.owner = owner; this.index = index; }
+        protected void Fire(List<InputChangeHandlerWrapper> handlers) => owner.Fire(handlers, new SignalEventArgs(index));
+        protected static int ArrayIndex(uint join, uint arrayBase) => (int)(join - arrayBase) + 1;
+    }
+
+    public class DigitalInput : ValueInput
+    {
         public readonly List<InputChangeHandlerWrapper> OnDigitalPush = new List<InputChangeHandlerWrapper>();
+        public DigitalInput(uint join, SplusObject owner) : base(owner, 0) { }
+        public DigitalInput(uint join, uint arrayBase, SplusObject owner) : base(owner, ArrayIndex(join, arrayBase)) { }
 
-        public DigitalInput(uint join, SplusObject owner) { this.owner = owner; }
-        public DigitalInput(uint join, uint arrayBase, SplusObject owner) : this(join, owner) { index = (int)(join - arrayBase) + 1; }
-
-        /// <summary>Read by the module; set by the host, and a rise from 0 fires OnDigitalPush.</summary>
+        /// <summary>A rise from 0 fires OnDigitalPush.</summary>
         public ushort Value
         {
             get => value;
@@ -220,26 +228,22 @@ namespace Crestron.Logos.SplusObjects
             {
                 bool rise = this.value == 0 && value != 0;
                 this.value = value;
-                if (rise) owner.Fire(OnDigitalPush, new SignalEventArgs(index));
+                if (rise) Fire(OnDigitalPush);
             }
         }
     }
 
-    public class AnalogInput
+    public class AnalogInput : ValueInput
     {
-        readonly SplusObject owner;
-        readonly int index;
-        ushort value;
         public readonly List<InputChangeHandlerWrapper> OnAnalogChange = new List<InputChangeHandlerWrapper>();
+        public AnalogInput(uint join, SplusObject owner) : base(owner, 0) { }
+        public AnalogInput(uint join, uint arrayBase, SplusObject owner) : base(owner, ArrayIndex(join, arrayBase)) { }
 
-        public AnalogInput(uint join, SplusObject owner) { this.owner = owner; }
-        public AnalogInput(uint join, uint arrayBase, SplusObject owner) : this(join, owner) { index = (int)(join - arrayBase) + 1; }
-
-        /// <summary>Read by the module; every set by the host fires OnAnalogChange.</summary>
+        /// <summary>Every set fires OnAnalogChange.</summary>
         public ushort UshortValue
         {
             get => value;
-            set { this.value = value; owner.Fire(OnAnalogChange, new SignalEventArgs(index)); }
+            set { this.value = value; Fire(OnAnalogChange); }
         }
     }
 
