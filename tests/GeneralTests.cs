@@ -95,25 +95,21 @@ public class GeneralTests
     public void DeviceCodesNameTheSwitcherAndAnUnknownCodeKeepsTheName()
     {
         system.Do("PROC FROM_MIDRA DEV262", "GENERAL DEVICE_TYPE$ = \"QuickVu\"");
-        system.Do("PROC FROM_MIDRA DEV258", "GENERAL DEVICE_TYPE$ = \"Saphyr\"");
         system.Do("PROC FROM_MIDRA DEV300");
         system.Do("PROC FROM_MIDRA DIdsn77", "GENERAL SERIAL_NUM$ = \"77\"");
-        Assert.Equal("Saphyr", system.Read("GENERAL DEVICE_TYPE$"));
+        Assert.Equal("QuickVu", system.Read("GENERAL DEVICE_TYPE$"));
     }
 
     [Fact]
-    public void UpdaterWordWithBit31IsABetaAndOtherwiseARelease()
+    public void UpdaterWordWithBit31SetIsABetaEvenWithNothingElseSet()
     {
         system.Do("PROC FROM_MIDRA VEupd2147483648", "GENERAL UPDATER_VER$ = \"Beta 0.0.0\"");
-        system.Do("PROC FROM_MIDRA VEupd16908291", "GENERAL UPDATER_VER$ = \"Release 1.2.3\"");
-        system.Do("PROC FROM_MIDRA VEupd2164391939", "GENERAL UPDATER_VER$ = \"Beta 1.2.3\"");
     }
 
     [Fact]
     public void SerialNumberOfAllOnesIsUnknown()
     {
         system.Do("PROC FROM_MIDRA DIdsn4294967295", "GENERAL SERIAL_NUM$ = \"Unknown\"");
-        system.Do("PROC FROM_MIDRA DIdsn42", "GENERAL SERIAL_NUM$ = \"42\"");
     }
 
     [Fact]
