@@ -220,14 +220,14 @@ namespace Crestron.Logos.SplusObjects
         public DigitalInput(uint join, SplusObject owner) : base(owner, 0) { }
         public DigitalInput(uint join, uint arrayBase, SplusObject owner) : base(owner, ArrayIndex(join, arrayBase)) { }
 
-        /// <summary>A rise from 0 fires OnDigitalPush.</summary>
+        /// <summary>One bit: any non-zero level is 1; a rise from 0 fires OnDigitalPush.</summary>
         public ushort Value
         {
             get => value;
             set
             {
                 bool rise = this.value == 0 && value != 0;
-                this.value = value;
+                this.value = (ushort)(value != 0 ? 1 : 0);
                 if (rise) Fire(OnDigitalPush);
             }
         }
@@ -258,14 +258,22 @@ namespace Crestron.Logos.SplusObjects
             get => value;
             set
             {
+                value = Level(value);
                 if (this.value == value) return;
                 this.value = value;
                 Changed?.Invoke(value);
             }
         }
+
+        protected virtual ushort Level(ushort value) => value;
     }
 
-    public class DigitalOutput : ValueOutput { public DigitalOutput(uint join, SplusObject owner) { } }
+    /// <summary>One bit: any non-zero value is stored as 1.</summary>
+    public class DigitalOutput : ValueOutput
+    {
+        public DigitalOutput(uint join, SplusObject owner) { }
+        protected override ushort Level(ushort value) => (ushort)(value != 0 ? 1 : 0);
+    }
     public class AnalogOutput : ValueOutput { public AnalogOutput(uint join, SplusObject owner) { } }
 
     public class StringOutput
