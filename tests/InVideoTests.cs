@@ -57,7 +57,7 @@ public class InVideoTests
     {
         system.Do("IN_VIDEO IN_AUTO_CENTER_PB[3]", "IN_VIDEO TO_MIDRA[1] = \"2,2INain\"", "IN_VIDEO IN_AUTO_CENTER_FB[3] = 1");
         system.Do("PROC FROM_MIDRA INaip2,0,50", "IN_VIDEO AUTO_CENTER_PROGRESS_FB[3] = 32750");
-        system.Do("PROC FROM_MIDRA INapi2,0,100", "IN_VIDEO AUTO_CENTER_PROGRESS_FB[3] = 65500");
+        system.Do("PROC FROM_MIDRA INaip2,0,100", "IN_VIDEO AUTO_CENTER_PROGRESS_FB[3] = 65500");
         system.Do("PROC FROM_MIDRA INain2,0,0", "IN_VIDEO IN_AUTO_CENTER_FB[3] = 0", "IN_VIDEO AUTO_CENTER_PROGRESS_FB[3] = 0");
     }
 

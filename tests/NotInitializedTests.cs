@@ -27,6 +27,27 @@ public class NotInitializedTests
     }
 
     [Fact]
+    public void AReplySplitInTwoIsParsedWhenItEndsAndTheModuleAnswersMeanwhile()
+    {
+        var panel = new Panel();
+        (string, string, string, string, string)[] replies =
+        {
+            ("GENERAL", "DIdsn7", "8", "TAKE_ALL_PB", "SERIAL_NUM$ = \"78\""),
+            ("IN_VIDEO", "INfrz6,", "1", "IN_FREEZE_PB[1]", "IN_FREEZE_FB[7] = 1"),
+            ("AUDIO", "AUile4,", "64", "IN_AUDIO_MUTE_PB[1]", "IN_VOLUME_FB[4] = 16448"),
+            ("FRAME_LOGO", "PSfrv3,", "1", "CHECK_FRAME_INFOS_PB[1]", "FRAME_VALID_FB[4] = 1"),
+            ("SCREEN0", "GClrq0,5,0,", "0,0,1", "MAIN_SCREEN_PRESET_SET 1", "MAIN_SCREEN_PRESET_FB = 6"),
+        };
+        foreach (var (module, first, rest, command, feedback) in replies)
+        {
+            panel.Receive(module + " FROM_MIDRA", first);
+            panel.Do(module + " " + command, module + " MESSAGE_TXT[1] = \"Module " +
+                (module == "SCREEN0" ? "Screen1 presets not initialized OR asked preset not available\"" : "not initialized\""));
+            panel.Receive(module + " FROM_MIDRA", rest + "\r\n", module + " " + feedback);
+        }
+    }
+
+    [Fact]
     public void InputLabelsStartBlank()
     {
         var panel = new Panel();

@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using Crestron.Logos.SplusObjects;
 using Xunit;
 
 /// <summary>The whole program as the example wires it, driven and read as the panel does.</summary>
@@ -25,10 +27,16 @@ public class Panel
     public List<string> Printed() { lock (printed) return printed.ToList(); }
 
     /// <summary>A panel line, then waits for each expected printed line to follow it.</summary>
-    public List<string> Do(string line, params string[] expected)
+    public List<string> Do(string line, params string[] expected) => Expect(() => Wiring.Do(line), expected);
+
+    /// <summary>Text that reaches a serial input as it is, such as "AUDIO FROM_MIDRA", then waits as Do.</summary>
+    public List<string> Receive(string input, string text, params string[] expected) =>
+        Expect(() => ((BufferInput)Wiring.Signal(input)).Receive(text), expected);
+
+    List<string> Expect(Action action, string[] expected)
     {
         int mark = Printed().Count;
-        Wiring.Do(line);
+        action();
         foreach (string e in expected)
             Poll.Until(() => Printed().Skip(mark).Contains(e), 5, e);
         return Printed().Skip(mark).ToList();

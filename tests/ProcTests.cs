@@ -28,6 +28,7 @@ public class ProcTests
     public void AFailingStatusDropsRepliesUntilTheStatusIsCleared()
     {
         var panel = new Panel();
+        panel.Receive("PROC FROM_MIDRA", "DEV256\r\n#0\r\n", Routed("GENERAL", "DEV256"));
         panel.Do("PROC FROM_MIDRA #1");
         panel.Do("PROC FROM_MIDRA DEV258");
         panel.Do("PROC FROM_MIDRA #0");

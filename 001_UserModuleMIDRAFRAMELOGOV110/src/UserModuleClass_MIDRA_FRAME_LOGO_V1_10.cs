@@ -294,8 +294,8 @@ object CHECK_LOGO_INFOS_PB_OnPush_2(Object __EventInfo__)
     }
     
 /// <summary>
-/// Data that arrives while TRAITE_RX is already draining is not lost. The running loop checks the
-/// buffer length again and picks it up, so a second parse never starts in parallel.
+/// Data that arrives while TRAITE_RX is already draining is not lost. The running loop searches the
+/// buffer again for a complete line and picks it up, so a second parse never starts in parallel.
 /// </summary>
 object FROM_MIDRA_OnChange_3(Object __EventInfo__)
 
@@ -539,7 +539,8 @@ const uint FROM_MIDRA__AnalogSerialInput__ = 0;
         // a drain is running.
         TRAITE_BUFFER_IN_PROGRESS = (ushort) ( 1 ) ; 
         __context__.SourceCodeLine = 97;
-        while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Length( FROM_MIDRA [ 1 ] ) > 0 ))) ) 
+        // Loops only while a complete line is waiting; a partial line stays for the next change event.
+        while ( Functions.TestForTrue  ( ( Functions.Find( "\r\n" , FROM_MIDRA [ 1 ] ))  ) ) 
             { 
             __context__.SourceCodeLine = 100;
             // This takes one line, up to and including the CRLF, off the front of the buffer. The
@@ -692,7 +693,7 @@ const uint FROM_MIDRA__AnalogSerialInput__ = 0;
             } 
         
         __context__.SourceCodeLine = 155;
-        // Cleared only once the buffer is empty, so the next change event can start a new drain.
+        // Cleared only once no complete line is left, so the next change event can start a new drain.
         TRAITE_BUFFER_IN_PROGRESS = (ushort) ( 0 ) ; 
         
         }

@@ -123,7 +123,8 @@ namespace UserModule_MIDRA_AUDIO_V1_10
         /// Drains FROM_MIDRA one CR/LF-terminated reply at a time and turns each into feedback.
         /// TRAITE_BUFFER_IN_PROGRESS stays 1 for the whole drain, so FROM_MIDRA_OnChange_10 does
         /// not start a second pass while this one runs. Data that arrives meanwhile is picked up by
-        /// the same while loop, because it tests the buffer length again after every reply.
+        /// the same while loop, because it searches the buffer again for a complete reply after
+        /// every reply. A partial reply stays in the buffer for the next change event.
         /// </summary>
         private void TRAITE_RX(SplusExecutionContext __context__)
         {
@@ -131,7 +132,7 @@ namespace UserModule_MIDRA_AUDIO_V1_10
             __context__.SourceCodeLine = 126;
             TRAITE_BUFFER_IN_PROGRESS = (ushort) ( 1 ) ; 
             __context__.SourceCodeLine = 127;
-            while ( Functions.TestForTrue  ( (Functions.BoolToInt (Functions.Length( FROM_MIDRA[ 1 ] ) > 0 ))  ) ) 
+            while ( Functions.TestForTrue  ( ( Functions.Find( "\r\n" , FROM_MIDRA[ 1 ] ))  ) ) 
                 { 
                 __context__.SourceCodeLine = 130;
                 // Takes everything up to and including the first "\r\n" out of the buffer, so each

@@ -88,8 +88,9 @@ namespace UserModule_MIDRA_GENERAL_V1_10
         uint PUISSANCE = 0;
         /// <summary>
         /// Drains FROM_MIDRA[1] one CR LF terminated reply at a time and maps each reply onto the
-        /// outputs. The loop runs until the buffer is empty, so replies that arrive while a line is
-        /// being parsed are handled in the same call.
+        /// outputs. The loop runs while the buffer holds a complete line, so replies that arrive
+        /// while a line is being parsed are handled in the same call, and a partial line waits for
+        /// the next change event.
         /// </summary>
         private void TRAITE_RX( Crestron.Logos.SplusObjects.SplusExecutionContext __context__ )
         {
@@ -102,7 +103,7 @@ namespace UserModule_MIDRA_GENERAL_V1_10
             // reply would ever be parsed.
             TRAITE_BUFFER_IN_PROGRESS = (ushort) ( 1 ) ; 
             __context__.SourceCodeLine = 157;
-            while ( Functions.TestForTrue ( Functions.BoolToInt (Functions.Length( FROM_MIDRA[ 1 ] ) > 0 ))) 
+            while ( Functions.TestForTrue ( Functions.Find( "\x0D\x0A" , FROM_MIDRA[ 1 ] ))) 
                 { 
                 __context__.SourceCodeLine = 160;
                 // Remove returns everything up to and including the first CR LF, so each line
@@ -840,7 +841,7 @@ namespace UserModule_MIDRA_GENERAL_V1_10
                 } 
             
             __context__.SourceCodeLine = 373;
-            // Cleared only after the buffer is empty, so the next change event can start the
+            // Cleared only after no complete line is left, so the next change event can start the
             // parser again.
             TRAITE_BUFFER_IN_PROGRESS = (ushort) ( 0 ) ; 
             

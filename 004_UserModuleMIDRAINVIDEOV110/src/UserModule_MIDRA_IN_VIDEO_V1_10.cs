@@ -447,7 +447,7 @@ namespace UserModule_MIDRA_IN_VIDEO_V1_10
         
     /// <summary>
     /// Sends the per-input command that ends in "INain". Replies set IN_AUTO_CENTER_FB, and
-    /// progress arrives as INaip and INapi lines.
+    /// progress arrives as INaip lines.
     /// </summary>
     object IN_AUTO_CENTER_PB_OnPush_3 ( Object __EventInfo__ )
         
@@ -566,8 +566,9 @@ namespace UserModule_MIDRA_IN_VIDEO_V1_10
         }
         
     /// <summary>
-    /// Fires on any change of a plug-select analog. Only values 0 to 3 name a plug. The command
-    /// goes out only when the chosen plug's availability feedback is 1.
+    /// Fires on any change of a plug-select analog. Only values 0 to 3 name a plug; any other value
+    /// reads as not available. The command goes out only when the chosen plug's availability
+    /// feedback is 1.
     /// </summary>
     object IN_PLUG_SELECT_OnChange_5 ( Object __EventInfo__ )
         
@@ -618,6 +619,14 @@ namespace UserModule_MIDRA_IN_VIDEO_V1_10
                             { 
                             __context__.SourceCodeLine = 504;
                             PLUG_SEL_AVAILABILITY = (ushort) ( IN_PLUG3_AVAILABLE_FB[ ASKED_INPUT + 1 ].Value ) ; 
+                            break ; 
+                            } 
+                        
+                        default : 
+                        
+                            { 
+                            __context__.SourceCodeLine = 505;
+                            PLUG_SEL_AVAILABILITY = (ushort) ( 0 ) ; 
                             break ; 
                             } 
                         
@@ -728,8 +737,8 @@ namespace UserModule_MIDRA_IN_VIDEO_V1_10
                 SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
                 
                 __context__.SourceCodeLine = 524;
-                // A drain already in progress rechecks the buffer length on each pass, so data
-                // that arrives now is still processed by it.
+                // A drain already in progress searches the buffer again for a complete line on
+                // each pass, so data that arrives now is still processed by it.
                 if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( TRAITE_BUFFER_IN_PROGRESS == 0 ))  ) ) 
                     {
                     __context__.SourceCodeLine = 525;
@@ -762,7 +771,8 @@ namespace UserModule_MIDRA_IN_VIDEO_V1_10
         // Set before the loop and cleared only after it, so that one drain handles everything.
         TRAITE_BUFFER_IN_PROGRESS = (ushort) ( 1 ) ; 
         __context__.SourceCodeLine = 136;
-        while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Length( FROM_MIDRA [ 1]  ) > 0 ))  ) ) 
+        // A partial line without its CR LF stays in the buffer for the next change event.
+        while ( Functions.TestForTrue  ( ( Functions.Find( "\u000D\u000A" , FROM_MIDRA [ 1] ))  ) ) 
             { 
             __context__.SourceCodeLine = 139;
             // Remove returns the text up to and including the CR LF and deletes it from the
@@ -1165,8 +1175,8 @@ namespace UserModule_MIDRA_IN_VIDEO_V1_10
                                                         else 
                                                             {
                                                             __context__.SourceCodeLine = 294;
-                                                            // Second progress tag, parsed and scaled exactly as
-                                                            // INaip and written to the same output.
+                                                            // Auto-setting progress, parsed and scaled exactly as
+                                                            // INaip and written to the auto-setting output.
                                                             if ( Functions.TestForTrue  ( ( Functions.Find( "INapi" , STRING_TO_PARSE , 1 ))  ) ) 
                                                                 { 
                                                                 __context__.SourceCodeLine = 296;
@@ -1182,7 +1192,7 @@ namespace UserModule_MIDRA_IN_VIDEO_V1_10
                                                                 __context__.SourceCodeLine = 301;
                                                                 DATA3 = (ushort) ( Functions.Atoi( STRING_TO_PARSE ) ) ; 
                                                                 __context__.SourceCodeLine = 302;
-                                                                AUTO_CENTER_PROGRESS_FB [ DATA1 + 1]  .Value = (ushort) ( (DATA3 * 655) ) ; 
+                                                                AUTO_SETTING_PROGRESS_FB [ DATA1 + 1]  .Value = (ushort) ( (DATA3 * 655) ) ; 
                                                                 } 
                                                             
                                                             else 
@@ -1235,7 +1245,7 @@ namespace UserModule_MIDRA_IN_VIDEO_V1_10
             } 
         
         __context__.SourceCodeLine = 313;
-        // Cleared only after the buffer is empty, so the next serial event starts a new drain.
+        // Cleared only after no complete line is left, so the next serial event starts a new drain.
         TRAITE_BUFFER_IN_PROGRESS = (ushort) ( 0 ) ; 
         
         }

@@ -263,16 +263,17 @@ private void TRAITE_RX (  SplusExecutionContext __context__ )
     while ( Functions.TestForTrue  ( ( Functions.Find( "\r\n" , FROM_MIDRA ))  ) ) 
         { 
         __context__.SourceCodeLine = 100;
-        // The search covers the whole pending buffer, not only the next line. A '#' anywhere in
-        // the unread data is handled before any line, even if complete lines come before it.
-        if  ( Functions.TestForTrue  ( ( Functions.Find( "#" , FROM_MIDRA ))  ) ) 
+        // A '#' is handled when it stands in the next line, so complete lines before it are
+        // dispatched first. In the busy state the whole pending buffer is searched, so a '#0'
+        // behind the lines that are dropped still ends it.
+        if  ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.Find( "#" , FROM_MIDRA ) ) && Functions.TestForTrue ( Functions.BoolToInt ( (Functions.Find( "#" , FROM_MIDRA ) < Functions.Find( "\r\n" , FROM_MIDRA )) || (STATUS___POUND___IN_PROGRESS == 1) ) ) ))  ) ) 
             { 
             __context__.SourceCodeLine = 102;
             Trace( "# trouvé !!") ; 
             __context__.SourceCodeLine = 103;
-            // Drops everything up to and including the first '#', along with any complete lines
-            // that arrived ahead of it. TRASH is sized like FROM_MIDRA, so even a prefix covering
-            // the whole 5000-character buffer fits.
+            // Drops everything up to and including the first '#', and in the busy state any
+            // complete lines that arrived ahead of it. TRASH is sized like FROM_MIDRA, so even a
+            // prefix covering the whole 5000-character buffer fits.
             TRASH  .UpdateValue ( Functions.Remove ( "#" , FROM_MIDRA )  ) ; 
             __context__.SourceCodeLine = 104;
             // Byte positions are 1-based, so this reads the first character after the removed '#'.

@@ -202,15 +202,15 @@ namespace UserModule_MIDRA_SCREEN_PRESET_V1_10
             
         /// <summary>
         /// Splits FROM_MIDRA into CR/LF-terminated lines and acts on two reply types, CTsto and
-        /// GClrq. The loop runs while the buffer still holds data, so several queued replies are
-        /// handled in one pass.
+        /// GClrq. The loop runs while the buffer still holds a complete line, so several queued
+        /// replies are handled in one pass, and a partial line waits for the next change event.
         /// </summary>
         private void TRAITE_RX (  SplusExecutionContext __context__ ) 
             { 
             __context__.SourceCodeLine = 154;
             TRAITE_BUFFER_IN_PROGRESS = (ushort) ( 1 ) ; 
             __context__.SourceCodeLine = 155;
-            while ( Functions.TestForTrue  ( ( Functions.BoolToInt(Functions.Length( FROM_MIDRA[ 1 ] ) > 0))  ) ) 
+            while ( Functions.TestForTrue  ( ( Functions.Find( "\r\n" , FROM_MIDRA[ 1 ] ))  ) ) 
                 {
                 __context__.SourceCodeLine = 158;
                 // Takes one line, terminator included. STRING_TO_PARSE holds 50 characters.
