@@ -7,6 +7,13 @@ public class ProcTests
 {
     static string Routed(string output, string line) => "PROC TO_MODULE_" + output + " = \"" + line + "\\r\\n\"";
 
+    /// <summary>A reply, then waits until PROC has taken it out of its buffer, so the next one comes after it.</summary>
+    static void Taken(Panel panel, string line)
+    {
+        panel.Do("PROC FROM_MIDRA " + line);
+        Poll.Until(() => panel.Wiring.Signal("PROC FROM_MIDRA").ToString() == "", 5, "PROC took " + line);
+    }
+
     [Fact]
     public void EachReplyGoesToTheModuleOfItsKeywordAndScreen()
     {
@@ -29,9 +36,9 @@ public class ProcTests
     {
         var panel = new Panel();
         panel.Receive("PROC FROM_MIDRA", "DEV256\r\n#0\r\n", Routed("GENERAL", "DEV256"));
-        panel.Do("PROC FROM_MIDRA #1");
-        panel.Do("PROC FROM_MIDRA DEV258");
-        panel.Do("PROC FROM_MIDRA #0");
+        Taken(panel, "#1");
+        Taken(panel, "DEV258");
+        Taken(panel, "#0");
         panel.Do("PROC FROM_MIDRA DEV259", Routed("GENERAL", "DEV259"));
         Assert.DoesNotContain(panel.Printed(), l => l.Contains("DEV258"));
     }
