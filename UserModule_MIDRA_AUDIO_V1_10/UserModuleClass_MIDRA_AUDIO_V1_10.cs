@@ -596,10 +596,10 @@ namespace UserModule_MIDRA_AUDIO_V1_10
     /// Re-queries mute and level for one input on demand. The array index is sent unshifted, as in
     /// the refresh loop.
     /// </summary>
-    object CHECK_INPUT_INFOS_PB_OnPush_1 ( Object __Info__ )
+    object CHECK_INPUT_INFOS_PB_OnPush_1 ( Object __EventInfo__ )
     
         { 
-        Crestron.Logos.SplusObjects.SignalEventArgs __SignalEventArg__ = (Crestron.Logos.SplusObjects.SignalEventArgs)__Info__;
+        Crestron.Logos.SplusObjects.SignalEventArgs __SignalEventArg__ = (Crestron.Logos.SplusObjects.SignalEventArgs)__EventInfo__;
         try
         {
             SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
@@ -637,10 +637,10 @@ namespace UserModule_MIDRA_AUDIO_V1_10
     /// so the button works from feedback and not from a state kept in the module. If the feedback
     /// is stale, the command repeats the state the switcher already has.
     /// </summary>
-    object IN_AUDIO_MUTE_PB_OnPush_2 ( Object __Info__ )
+    object IN_AUDIO_MUTE_PB_OnPush_2 ( Object __EventInfo__ )
     
         { 
-        Crestron.Logos.SplusObjects.SignalEventArgs __SignalEventArg__ = (Crestron.Logos.SplusObjects.SignalEventArgs)__Info__;
+        Crestron.Logos.SplusObjects.SignalEventArgs __SignalEventArg__ = (Crestron.Logos.SplusObjects.SignalEventArgs)__EventInfo__;
         try
         {
             SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
@@ -684,10 +684,10 @@ namespace UserModule_MIDRA_AUDIO_V1_10
     /// Toggles one of the two output mutes. The array index 1 or 2 becomes switcher output 0 or 1
     /// on the wire, and the command inverts the current feedback.
     /// </summary>
-    object OUT_AUDIO_MUTE_PB_OnPush_3 ( Object __Info__ )
+    object OUT_AUDIO_MUTE_PB_OnPush_3 ( Object __EventInfo__ )
     
         { 
-        Crestron.Logos.SplusObjects.SignalEventArgs __SignalEventArg__ = (Crestron.Logos.SplusObjects.SignalEventArgs)__Info__;
+        Crestron.Logos.SplusObjects.SignalEventArgs __SignalEventArg__ = (Crestron.Logos.SplusObjects.SignalEventArgs)__EventInfo__;
         try
         {
             SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
@@ -730,10 +730,10 @@ namespace UserModule_MIDRA_AUDIO_V1_10
     /// 1 for Preset. These are the same codes that the SGsam reply parser maps back onto the mode
     /// outputs.
     /// </summary>
-    object AUDIO_MODE_NO_AUDIO_PB_OnPush_4 ( Object __Info__ )
+    object AUDIO_MODE_NO_AUDIO_PB_OnPush_4 ( Object __EventInfo__ )
     
         { 
-        Crestron.Logos.SplusObjects.SignalEventArgs __SignalEventArg__ = (Crestron.Logos.SplusObjects.SignalEventArgs)__Info__;
+        Crestron.Logos.SplusObjects.SignalEventArgs __SignalEventArg__ = (Crestron.Logos.SplusObjects.SignalEventArgs)__EventInfo__;
         try
         {
             SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
@@ -758,10 +758,10 @@ namespace UserModule_MIDRA_AUDIO_V1_10
             
         }
         
-    object AUDIO_MODE_ROUTING_PB_OnPush_5 ( Object __Info__ )
+    object AUDIO_MODE_ROUTING_PB_OnPush_5 ( Object __EventInfo__ )
     
         { 
-        Crestron.Logos.SplusObjects.SignalEventArgs __SignalEventArg__ = (Crestron.Logos.SplusObjects.SignalEventArgs)__Info__;
+        Crestron.Logos.SplusObjects.SignalEventArgs __SignalEventArg__ = (Crestron.Logos.SplusObjects.SignalEventArgs)__EventInfo__;
         try
         {
             SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
@@ -786,10 +786,10 @@ namespace UserModule_MIDRA_AUDIO_V1_10
             
         }
         
-    object AUDIO_MODE_PRESET_PB_OnPush_6 ( Object __Info__ )
+    object AUDIO_MODE_PRESET_PB_OnPush_6 ( Object __EventInfo__ )
     
         { 
-        Crestron.Logos.SplusObjects.SignalEventArgs __SignalEventArg__ = (Crestron.Logos.SplusObjects.SignalEventArgs)__Info__;
+        Crestron.Logos.SplusObjects.SignalEventArgs __SignalEventArg__ = (Crestron.Logos.SplusObjects.SignalEventArgs)__EventInfo__;
         try
         {
             SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
