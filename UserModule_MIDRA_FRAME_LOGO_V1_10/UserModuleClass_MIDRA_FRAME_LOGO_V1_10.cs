@@ -106,7 +106,7 @@ namespace UserModule_MIDRA_FRAME_LOGO_V1_10
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
                 __context__.SourceCodeLine = 164;
-                // Commands sent by the check handlers are refused from here until line 161, so a
+                // Commands sent by the check handlers are refused from here until line 185, so a
                 // check pressed mid-refresh gets "Module not initialized".
                 MODULE_READY = (ushort)(0);
                 __context__.SourceCodeLine = 165;
@@ -132,7 +132,7 @@ namespace UserModule_MIDRA_FRAME_LOGO_V1_10
                     // only for frames that the reply marks valid.
                     TO_MIDRA [ 1]  .UpdateValue ( Functions.ItoA (  (int) ( REFRESH_ALL_COUNT ) ) + ",PSfrv" + "" ) ; 
                     __context__.SourceCodeLine = 171;
-                    // The 30 ms gap paces the queries so that the device is not sent eight
+                    // The 0.3 s gap paces the queries so that the device is not sent eight
                     // commands at once.
                     Functions.Delay (  (int) ( 30 ) ) ; 
                     __context__.SourceCodeLine = 168;
@@ -211,7 +211,7 @@ namespace UserModule_MIDRA_FRAME_LOGO_V1_10
                 if ( Functions.TestForTrue  ( ( Functions.BoolToInt (FRAME_VALID_FB [ (ASKED_FRAME + 1) ] .Value == 1))  ) ) 
                     { 
                     __context__.SourceCodeLine = 197;
-                    // The busy flag drops right after the send (line 198), not when the reply
+                    // The busy flag drops right after the send (line 202), not when the reply
                     // arrives, so it does not cover the wait for sizes.
                     GET_FRAME_INFOS (  __context__ , (ushort) ( ASKED_FRAME )) ; 
                     } 

@@ -316,7 +316,7 @@ namespace UserModule_MIDRA_SCREEN_PRESET_V1_10
                 // SCREEN_PRESET_LOADING_FB.
                 TO_MIDRA [ 1] . UpdateValue ( "CTsto"  ) ; 
                 __context__.SourceCodeLine = 199;
-                // SIMPL+ Delay counts in hundredths of a second, so these waits total 2.2 s before
+                // SIMPL+ Delay counts in hundredths of a second, so these waits total 2.1 s before
                 // the next module is pulsed.
                 Functions.Delay (  (int) ( 10 ) ) ; 
                 __context__.SourceCodeLine = 201;
